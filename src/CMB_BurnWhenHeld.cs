@@ -2,6 +2,7 @@ using Valleno.Valheim.Common;
 using JetBrains.Annotations;
 using System;
 using System.Reflection;
+using System.Threading;
 using System.Timers;
 using UnityEngine;
 using Timer = System.Timers.Timer;
@@ -11,6 +12,7 @@ namespace Valleno.Valheim.ForsakenJVL
   public class CMB_BurnWhenHeld : MonoBehaviour
   {
     private readonly Timer _timer;
+    private SynchronizationContext _mainThread;
 
     public CMB_BurnWhenHeld()
     {
@@ -40,6 +42,13 @@ namespace Valleno.Valheim.ForsakenJVL
       {
         Log.Trace(Main.Instance, $"Valleno.Valheim.ForsakenJVL.{MethodBase.GetCurrentMethod()?.DeclaringType?.Name}.{MethodBase.GetCurrentMethod()?.Name}");
 
+        // Only the main thread may call the engine.
+        if (sender == _timer && _mainThread != null)
+        {
+          _mainThread.Post(_ => TimerElapsed(_mainThread, e), null);
+          return;
+        }
+
         // Skips the tick when there is no ready local player to check or damage.
         if (!Common.Utils.IsPlayerReady())
         {
@@ -66,6 +75,7 @@ namespace Valleno.Valheim.ForsakenJVL
     {
       Log.Trace(Main.Instance, $"Valleno.Valheim.ForsakenJVL.{MethodBase.GetCurrentMethod()?.DeclaringType?.Name}.{MethodBase.GetCurrentMethod()?.Name}");
 
+      _mainThread = SynchronizationContext.Current;
       _timer.Start();
     }
 
